@@ -89,9 +89,7 @@ namespace TrackDemo
         private void MenuItem_Click(object sender, RoutedEventArgs e)
         {
             // The menu header text is used directly as the resource key.
-            String s = (String)((MenuItem)e.Source).Header;
-
-            ChangeTrack(s);
+            ChangeTrack((String)((MenuItem)e.Source).Header);
         }
 
         private void OnPropertyChanged(string name)
