@@ -56,7 +56,7 @@ namespace TrackDemo
             _center = new Point(TrackCanvas.Width / 2, TrackCanvas.Height / 2);
 
             TrackCanvas.CaptureMouse();
-            TrackCanvas.MouseMove += new MouseEventHandler(TrackCanvas_MouseMove);
+            TrackCanvas.MouseMove += TrackCanvas_MouseMove;
         }
 
         void TrackCanvas_MouseMove(object sender, MouseEventArgs e)
